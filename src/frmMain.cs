@@ -444,7 +444,7 @@ namespace iGrabber
                     ChangeControlText(txtLyricsSong, manSelectedTrack[1]);
                     lyricsResult = lyricWiki.getSong(manSelectedTrack[0], manSelectedTrack[1]);
                 }
-                ChangeControlText(txtManLyrics, ReplaceLineBreaks(lyricsResult.lyrics));
+                ChangeControlText(txtManLyrics, lyricsResult.lyrics);
             }
             catch (WebException ex)
             {
