@@ -315,7 +315,7 @@ namespace iGrabber.Tests
 
             ManualTab();
             CellClick("grdManualList", 4);
-            AssertColor(ColorOf("art.jpg"), ShownInDialog("pctManArt_Click"));
+            AssertColor(ColorOf("art.jpg"), ColorOf(Get<PictureBox>("pctManArt").Image));
             Assert.Equal("", Get<TextBox>("txtManLyrics").Text);
         }
 
