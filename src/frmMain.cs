@@ -253,6 +253,10 @@ namespace iGrabber
                     if (selectedTrackList[i].Artwork.Count == 0 || overwriteAlbum)
                     {
                         grabAlbumArt(selectedTrackList[i], previousTrackAlbum);
+                        // Only the last track whose art was fetched is recorded, as tempArtPath
+                        // holds its album's download. For albums A, A, B, A, the second track
+                        // copies tempArtPath while the fourth searches again.
+                        previousTrackAlbum = selectedTrackList[i].Album;
                     }
                 }
                 if (grabLyrics)
@@ -265,10 +269,6 @@ namespace iGrabber
                 }
 
 
-                // Only adjacent tracks share a download. For albums A, A, B, A, the second track
-                // copies tempArtPath while the fourth searches again. This is recorded for every
-                // track, whether or not art was fetched.
-                previousTrackAlbum = selectedTrackList[i].Album;
                 SetProgress(1);
             }
             SetProgress(0);
@@ -285,9 +285,9 @@ namespace iGrabber
             request = track.Artist + " ";
             request += track.Album;
 
-            // When the album matches the previous track's, the file still holding the last
-            // download is written without a new search.
-            if (track.Album.Equals(previousTrackAlbum))
+            // When the album matches the last fetched track's and was found, the file still holding
+            // its download is written without a new search.
+            if (track.Album.Equals(previousTrackAlbum) && !failedAlbumList.Contains(track.Album))
             {
                 // Reuse the art already fetched for the previous track of the same album
                 replaceArtwork(track, tempArtPath);
@@ -297,8 +297,10 @@ namespace iGrabber
                 // Downloads art by searching Amazon webservices for the current track
                 albumArtURL = AmazonSearch.SearchCDs(request);
                 // This runs on the UI thread. On success it shows the image and overwrites
-                // tempArtPath, which replaceArtwork reads next.
-                LoadSaveArt(pctAlbumArt, albumArtURL, tempArtPath);
+                // tempArtPath, which replaceArtwork reads next. A failed download counts as no
+                // result.
+                if (!LoadSaveArt(pctAlbumArt, albumArtURL, tempArtPath))
+                    albumArtURL = "";
 
                 // An empty URL means no result. The album goes into failedAlbumList, so later
                 // tracks of it in this run skip the search. Only this first track lands in
@@ -508,15 +510,16 @@ namespace iGrabber
 
         /// <summary>
         /// Each helper below re-calls itself through Invoke when used from a worker thread. Invoke
-        /// blocks that worker until the UI thread has run it.
+        /// blocks that worker until the UI thread has run it. LoadSaveArt returns true once the
+        /// image is saved to path.
         /// </summary>
-        delegate void LoadSaveArtCallback(PictureBox pictureBox, string URL, string path);
-        void LoadSaveArt(PictureBox pictureBox, string URL, string path)
+        delegate bool LoadSaveArtCallback(PictureBox pictureBox, string URL, string path);
+        bool LoadSaveArt(PictureBox pictureBox, string URL, string path)
         {
             if (pictureBox.InvokeRequired)
             {
                 LoadSaveArtCallback d = new LoadSaveArtCallback(LoadSaveArt);
-                Invoke(d, new object[] { pictureBox, URL, path });
+                return (bool)Invoke(d, new object[] { pictureBox, URL, path });
             }
             else
             {
@@ -533,6 +536,7 @@ namespace iGrabber
                         // Saved to disk because replaceArtwork and the image dialog read art from
                         // a file, not from the PictureBox.
                         pictureBox.Image.Save(path);
+                        return true;
                     }
                     catch (WebException ex)
                     {
@@ -540,6 +544,7 @@ namespace iGrabber
                         Program.WriteLog(ex.Message);
                     }
                 }
+                return false;
             }
         }
 
@@ -825,6 +830,9 @@ namespace iGrabber
 
         private void lstResults_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Clearing the list for a new search leaves no entry selected, giving -1.
+            if (lstResults.SelectedIndex < 0) return;
+
             try
             {
                 // results holds the last manual search, and [1] is the image URL.

@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
 """Stand-in for Amazon's E-Commerce web service (ItemSearch over REST) with its image server, and
 for LyricWiki's SOAP service (getSong), on 127.0.0.1. CDs come from catalogue.json, their covers
-from covers/, lyrics from lyrics.json. Each request is logged to stderr.
+from covers/ (a CD whose cover is not there has a broken image link), lyrics from lyrics.json.
+Each request is logged to stderr.
 
 Usage: python3 webstubs.py PORT
 """

@@ -322,7 +322,12 @@ namespace iGrabber.Tests
         [Fact]
         public void GrabArtWritesCoversReusingTheAlbumsDownloadAndListsFailedAlbumOnce()
         {
-            Open(Library);
+            // After the track with art, a track of an album that another track has art of, and one
+            // of an album whose cover the image server lacks.
+            Open(Library.Replace("</library>", @"<track artist='Marla Quint' name='Quarry Lights' album='Northbound Static' selected='true'><artwork file='art.jpg' /></track>
+  <track artist='Marla Quint' name='Copper Wire' album='Northbound Static' selected='true' />
+  <track artist='Marla Quint' name='Hay Bale' album='Hayloft Sessions' selected='true' />
+</library>"));
             Click("btnUpdate");
             Run("btnGrab", "grabThread");
 
@@ -330,8 +335,11 @@ namespace iGrabber.Tests
             AssertColor(Cover("paper-lanterns"), ArtColor("Salt and Cedar"));
             Assert.Equal(1, Searches("Paper%20Lanterns"));
             Assert.Equal(0, Track("Dust Jacket").Artwork.Count);
+            Assert.Equal(0, Track("Rehearsal Hum").Artwork.Count);
             Assert.Equal(1, Searches("Attic%20Demos"));
-            Assert.Equal(new[] { "Dust Jacket" }, Failed());
+            AssertColor(Cover("northbound-static"), ArtColor("Copper Wire"));
+            Assert.Equal(0, Track("Hay Bale").Artwork.Count);
+            Assert.Equal(new[] { "Dust Jacket", "Hay Bale" }, Failed());
             // Overwrite is off: the track with art is not searched.
             AssertColor(ColorOf("art.jpg"), ArtColor("Glass Orchard"));
             Assert.Equal(0, Searches("Glass%20Orchard"));
@@ -451,6 +459,8 @@ namespace iGrabber.Tests
             AssertColor(Cover("paper-lanterns"), ColorOf(Get<PictureBox>("pctManArt").Image));
             Get<ListBox>("lstResults").SelectedIndex = 1;
             AssertColor(Cover("paper-lanterns-deluxe"), ShownInDialog("pctManArt_Click"));
+            // .NET's ListBox reports this when a new search clears the list.
+            Get<ListBox>("lstResults").SelectedIndex = -1;
 
             Get<CheckBox>("chkManRequest").Checked = true;
             Get<TextBox>("txtArtCustom").Text = "kitchen";
