@@ -186,10 +186,10 @@ namespace iGrabber
         void showLyrics(IITTrack track)
         {
             // The cast fails for tracks that are not file or CD tracks.
-            IITFileOrCDTrack trackLyrics = (IITFileOrCDTrack)track;
+            IITFileOrCDTrack fileTrack = (IITFileOrCDTrack)track;
 
-            if (trackLyrics.Lyrics != null)
-                txtLyrics.Text = trackLyrics.Lyrics;
+            if (fileTrack.Lyrics != null)
+                txtLyrics.Text = fileTrack.Lyrics;
             else
                 txtLyrics.Text = "";
         }
@@ -217,10 +217,10 @@ namespace iGrabber
 
         void showManualLyrics(IITTrack track)
         {
-            IITFileOrCDTrack trackLyrics = (IITFileOrCDTrack)track;
+            IITFileOrCDTrack fileTrack = (IITFileOrCDTrack)track;
 
-            if (trackLyrics.Lyrics != null)
-                txtManLyrics.Text = trackLyrics.Lyrics;
+            if (fileTrack.Lyrics != null)
+                txtManLyrics.Text = fileTrack.Lyrics;
             else
                 txtManLyrics.Text = "";
         }
