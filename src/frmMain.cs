@@ -83,7 +83,7 @@ namespace iGrabber
                 // iTunes collections are indexed from 1 to Count.
                 for (int i = 1; i < playlist.Count + 1; i++)
                 {
-                    if ((!chkNoArt.Checked || (chkNoArt.Checked && playlist[i].Artwork.Count == 0)))
+                    if (!chkNoArt.Checked || (chkNoArt.Checked && playlist[i].Artwork.Count == 0))
                     {
                         // Grouping adds every track to selectedTrackList but only one grid row per
                         // album name. Two artists with the same album title share one row.
